@@ -1,0 +1,8 @@
+namespace SolneVan {
+public enum GraphId {
+  Frequency,
+  Amplitude,
+  Power,
+  Phase
+}
+}

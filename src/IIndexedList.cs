@@ -1,0 +1,9 @@
+using System;
+using System.Collections;
+
+namespace SolneVan {
+public interface IIndexedList : IDisposable, IEnumerable {
+  double GetItem(uint index);
+  int Count { get; }
+}
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Collections;
+
+namespace SolneVan {
+public interface IIndexedTextList : IDisposable, IEnumerable {
+  string GetItem(uint index);
+  int Count { get; }
+}
+}

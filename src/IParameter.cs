@@ -1,0 +1,8 @@
+using System;
+
+namespace SolneVan {
+public interface IParameter : IDisposable {
+  IIndexedList IndexedValues { get; }
+  IIndexedTextList IndexedTexts { get; }
+}
+}

@@ -1,0 +1,7 @@
+using System;
+
+namespace SolneVan {
+public interface IParameterMemory : IDisposable {
+  IParameterList Parameters { get; }
+}
+}

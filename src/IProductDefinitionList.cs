@@ -1,0 +1,7 @@
+using System;
+using System.Collections;
+
+namespace SolneVan {
+public interface IProductDefinitionList : IDisposable, IEnumerable {
+}
+}

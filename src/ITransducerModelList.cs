@@ -1,0 +1,6 @@
+using System;
+
+namespace SolneVan {
+public interface ITransducerModelList : IDisposable {
+}
+}

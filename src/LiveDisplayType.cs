@@ -1,0 +1,8 @@
+namespace SolneVan {
+public enum LiveDisplayType {
+  Frequency,
+  Amplitude,
+  Power,
+  Temperature
+}
+}
