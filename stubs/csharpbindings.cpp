@@ -407,8 +407,8 @@ EXPORT char *LiveDisplay_Read(void *self) {
 }
 
 // The vectors that the lists hand on only to be enumerated.
-EXPORT void delete_GraphDefinitionVector(void *self) { delete static_cast<Items<GraphDefinition> *>(self); }
-EXPORT unsigned GraphDefinitionVector_size(void *self) { return static_cast<Items<GraphDefinition> *>(self)->size(); }
+EXPORT void delete_GraphDefinitionVector(void *self) { delete &Vector<GraphDefinition>::Of(self); }
+EXPORT unsigned GraphDefinitionVector_size(void *self) { return Vector<GraphDefinition>::Of(self).size(); }
 EXPORT void *GraphDefinitionVector_getitem(void *self, int index) { return Vector<GraphDefinition>::GetItem(self, index); }
 
 EXPORT void delete_doubleVector(void *self) { delete static_cast<std::vector<double> *>(self); }
