@@ -102,11 +102,6 @@ template <class T> struct Vector {
   static void SetItem(void *self, int index, void *value) {
     if (CheckIndex(index, Of(self).size())) Of(self)[index] = Value<T>(value);
   }
-  static void AddRange(void *self, void *values) {
-    if (!CheckNotNull(values)) return;
-    V copy(Of(values));
-    Of(self).insert(Of(self).end(), copy.begin(), copy.end());
-  }
   static void *GetRange(void *self, int index, int count) {
     if (!CheckRange(index, count, Of(self).size())) return nullptr;
     return new V(Of(self).begin() + index, Of(self).begin() + index + count);
@@ -154,7 +149,7 @@ template <class T> struct Vector {
   EXPORT void *T##Vector_getitem(void *self, int index) { return Vector<T>::GetItem(self, index); }          \
   EXPORT void T##Vector_setitem(void *self, int index, void *value) { Vector<T>::SetItem(self, index, value); } \
   EXPORT void T##Vector_Add(void *self, void *value) { Vector<T>::Of(self).push_back(Value<T>(value)); }     \
-  EXPORT void T##Vector_AddRange(void *self, void *values) { Vector<T>::AddRange(self, values); }            \
+  EXPORT void T##Vector_AddRange(void *self, void *values) { Vector<T>::InsertRange(self, Vector<T>::Of(self).size(), values); } \
   EXPORT void *T##Vector_GetRange(void *self, int index, int count) { return Vector<T>::GetRange(self, index, count); } \
   EXPORT void T##Vector_Insert(void *self, int index, void *value) { Vector<T>::Insert(self, index, value); } \
   EXPORT void T##Vector_InsertRange(void *self, int index, void *values) { Vector<T>::InsertRange(self, index, values); } \
