@@ -36,7 +36,9 @@ struct SDObject {
 
 template <class T> using Items = std::vector<std::shared_ptr<T>>;
 
-// A handle is a heap shared_ptr; an empty pointer goes back as 0.
+// A handle is a heap shared_ptr of its own, even for an item read out of a vector or list: the
+// wrapper that gets it owns it, and its delete_T drops that one reference while the holder keeps
+// its item. An empty pointer goes back as 0.
 template <class T> static void *Handle(const std::shared_ptr<T> &object) {
   return object ? new std::shared_ptr<T>(object) : nullptr;
 }
