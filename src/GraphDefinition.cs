@@ -11,7 +11,7 @@ internal class GraphDefinition : SDObject, IGraphDefinition {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(GraphDefinition obj) {
+  internal static HandleRef getCPtr(GraphDefinition obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 

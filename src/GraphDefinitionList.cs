@@ -13,7 +13,7 @@ internal class GraphDefinitionList : SDObject, IGraphDefinitionList {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(GraphDefinitionList obj) {
+  internal static HandleRef getCPtr(GraphDefinitionList obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 

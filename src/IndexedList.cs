@@ -13,7 +13,7 @@ internal class IndexedList : SDObject, IIndexedList {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(IndexedList obj) {
+  internal static HandleRef getCPtr(IndexedList obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 

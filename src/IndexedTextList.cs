@@ -13,7 +13,7 @@ internal class IndexedTextList : SDObject, IIndexedTextList {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(IndexedTextList obj) {
+  internal static HandleRef getCPtr(IndexedTextList obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 

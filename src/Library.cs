@@ -11,7 +11,7 @@ internal class Library : SDObject, ILibrary {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(Library obj) {
+  internal static HandleRef getCPtr(Library obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 

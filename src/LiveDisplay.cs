@@ -11,7 +11,7 @@ internal class LiveDisplay : SDObject, ILiveDisplay {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(LiveDisplay obj) {
+  internal static HandleRef getCPtr(LiveDisplay obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 

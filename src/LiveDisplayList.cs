@@ -13,7 +13,7 @@ internal class LiveDisplayList : SDObject, ILiveDisplayList {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(LiveDisplayList obj) {
+  internal static HandleRef getCPtr(LiveDisplayList obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 

@@ -11,7 +11,7 @@ internal class Parameter : SDObject, IParameter {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(Parameter obj) {
+  internal static HandleRef getCPtr(Parameter obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 

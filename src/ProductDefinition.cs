@@ -11,7 +11,7 @@ internal class ProductDefinition : SDObject, IProductDefinition {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(ProductDefinition obj) {
+  internal static HandleRef getCPtr(ProductDefinition obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 

@@ -12,7 +12,7 @@ internal class ProductDefinitionList : SDObject, IProductDefinitionList {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(ProductDefinitionList obj) {
+  internal static HandleRef getCPtr(ProductDefinitionList obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 

@@ -11,7 +11,7 @@ internal class TransducerModelList : SDObject, ITransducerModelList {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static new HandleRef getCPtr(TransducerModelList obj) {
+  internal static HandleRef getCPtr(TransducerModelList obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
