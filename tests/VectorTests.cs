@@ -7,7 +7,7 @@ namespace SolneVan.Tests {
 public class VectorTests {
   // Parameters of the stand-in's first memory are told apart by their first indexed value:
   // Amplitude 50, Duration 0.5; of its second: Frequency 20000, Ramp 0.
-  private static ParameterVector Memory(ILibrary library, uint index) {
+  private static ParameterVector ParametersOfMemory(ILibrary library, uint index) {
     ProductDefinition product = ((ProductDefinitionList)library.Products).GetVector()[0];
     ParameterList parameters = (ParameterList)product.ParameterMemories.GetItem(index).Parameters;
     return new ParameterVector(parameters.GetVector());
@@ -31,8 +31,8 @@ public class VectorTests {
   [Fact]
   public void CopyToChecksItsArgumentsBeforeWritingAnything() {
     using ILibrary library = csharpbindings.GetLibrary();
-    using ParameterVector vector = Memory(library, 0);
-    Parameter[] array = Memory(library, 1).ToArray();
+    using ParameterVector vector = ParametersOfMemory(library, 0);
+    Parameter[] array = ParametersOfMemory(library, 1).ToArray();
     Parameter[] before = (Parameter[])array.Clone();
     Assert.Throws<ArgumentNullException>(() => vector.CopyTo(null));
     Assert.Throws<ArgumentOutOfRangeException>(() => vector.CopyTo(-1, array, 0, 1));
@@ -76,8 +76,8 @@ public class VectorTests {
   [Fact]
   public void VectorsOfRealItemsEditInPlace() {
     using ILibrary library = csharpbindings.GetLibrary();
-    using ParameterVector vector = Memory(library, 0);
-    using ParameterVector second = Memory(library, 1);
+    using ParameterVector vector = ParametersOfMemory(library, 0);
+    using ParameterVector second = ParametersOfMemory(library, 1);
     vector.AddRange(second);
     Assert.Equal(new[] { 50.0, 0.5, 20000.0, 0.0 }, Keys(vector));
     vector.Insert(1, second[1]);
@@ -101,7 +101,7 @@ public class VectorTests {
   [Fact]
   public void EnumerationStopsOnceTheSizeChanges() {
     using ILibrary library = csharpbindings.GetLibrary();
-    using ParameterVector vector = Memory(library, 0);
+    using ParameterVector vector = ParametersOfMemory(library, 0);
     ParameterVector.ParameterVectorEnumerator enumerator = vector.GetEnumerator();
     Assert.True(enumerator.MoveNext());
     Assert.Equal(50.0, enumerator.Current.IndexedValues.GetItem(0));
